@@ -14,16 +14,18 @@ namespace DebugGraph
         
         static DebugGraphData()
         {
-
+            DataCategories = new Dictionary<string, DebugGraphEntry>();
+            KeptDuration = 10f;
         }
 
         public static List<string> CategoryNames()
         {
-            return null;
+            return new List<string>(DataCategories.Keys);
         }
         
         public static void ResetCategories()
         {
+            DataCategories.Clear();
             return;
         }
     }
@@ -61,16 +63,20 @@ namespace DebugGraph
 
         protected DebugGraphEntry()
         {
+            Data = new List<DataPoint>();
             return;
         }
         
         public override void SliceToTime(float earliestTime)
         {
+            Data.RemoveAll(p => p.Time < earliestTime);
             return;
         }
 
         public override void Slice(float f)
         {
+            if (Data.Count > 0)
+                SliceToTime(Data[Data.Count - 1].Time - f);
             return;
         }
     }
